@@ -31,6 +31,12 @@ public class enemyHit : MonoBehaviour {
 	{
 		bullets = bullets+1;
 		
+		// The first hit kills the enemy, so only it counts on the GameMaster.
+		if (bullets == 1)
+		{
+			GameObject.Find("GameMaster").GetComponent<GameMaster>().killed += 1;
+		}
+		
 		agent.AI.WorkingMemory.SetItem<bool>("Hit",true);
 		
 		
