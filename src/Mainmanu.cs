@@ -248,8 +248,9 @@ public class MainManu : MonoBehaviour {
 		}
 				
 				level1 = 0;
-				// No reloads the menu scene, which clears isEscapeClicked and ishelp in Start and
-				// closes the dialog.
+				// No restarts the time that Escape stopped and reloads the menu scene, which clears
+				// isEscapeClicked and ishelp in Start and closes the dialog.
+				Time.timeScale = 1;
 				Application.LoadLevel(Application.loadedLevel);
 			}
 			//NO ICON

@@ -231,8 +231,14 @@ public class LevelSelection_D : MonoBehaviour {
 		//GAME LEVEL 6 ICON
 		if (PlayerPrefs.GetInt("L6") == 1)
 		{
+		if (GUI.Button(GL6R, "", GL6Tex))
+		{
 
-				Application.LoadLevel(0);
+				Application.LoadLevel(7);
+		}
+		}
+		else
+		{GUI.DrawTexture(lockR6, lockTex6);
 		}
 
 		//GAME LEVEL 6 ICON

@@ -91,6 +91,7 @@ public class GameTests
 		Assert.Equal(0, Time.timeScale);
 		Click("No");
 		Assert.Contains("[1] New Game", GUI.drawn);
+		Assert.Equal(1, Time.timeScale);
 		Assert.False(Application.quit);
 		Engine.Frame(escape: true);
 		Click("Yes");
@@ -143,6 +144,7 @@ public class GameTests
 		Load(Scenes.Levels);
 		Assert.False(GameObject.Find("Levels").GetComponent<AudioSource>().enabled);
 		Assert.Contains("draw lockTex2", GUI.drawn);
+		Assert.Contains("draw lockTex6", GUI.drawn);
 		Assert.DoesNotContain("draw lockTex4", GUI.drawn);
 		Click("GL4Tex");
 		Assert.Equal(5, Application.loadedLevel);
@@ -152,6 +154,12 @@ public class GameTests
 			Click(button);
 			Assert.Equal(button == "menuTex" ? 0 : 2, Application.loadedLevel);
 		}
+		PlayerPrefs.SetInt("L6", 1);
+		Load(Scenes.Levels);
+		Engine.Frame();
+		Assert.Equal(Scenes.Levels, Application.loadedLevel);
+		Click("GL6Tex");
+		Assert.Equal(7, Application.loadedLevel);
 	}
 
 	[Fact]
