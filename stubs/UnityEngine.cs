@@ -39,7 +39,6 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		public GameObject gameObject;
-		internal bool started;
 
 		public Transform transform { get { return gameObject.transform; } }
 		public string tag { get { return gameObject.tag; } }
@@ -62,6 +61,8 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Behaviour
 	{
+		internal bool started;
+
 		// Unity calls Awake, Start, Update, OnGUI and messages by name, private or not.
 		internal void Call(string method, params object[] args)
 		{
@@ -145,8 +146,7 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public bool mute;
-		public bool isPlaying;
-		public void Play() { isPlaying = true; }
+		public void Play() { }
 	}
 
 	public class Collider : Component
