@@ -213,7 +213,7 @@ public class MainManu : MonoBehaviour {
 					}
 		if ((PlayerPrefs.GetString("MusicOn") == "False"))
 		{
-			audio.mute = false;
+			audio.mute = true;
 						
 		}
 			//STOPPING MUSIC FOR ESCAPING			
@@ -243,7 +243,7 @@ public class MainManu : MonoBehaviour {
 						}
 			if ((PlayerPrefs.GetString("MusicOn") == "False"))
 		{
-			audio.mute = false;
+			audio.mute = true;
 						
 		}
 				

@@ -33,6 +33,7 @@ public class TankAi : MonoBehaviour {
 		Instantiate(explosion, this.transform.position, this.transform.rotation);
 		gameObject.rigidbody.useGravity = true;
 		Destroy(this.gameObject, 0.4f);
+		enabled = false;
 	}
 	
 	// Firing starts once the GameMaster kill count reaches 2, and nothing here turns it off again.

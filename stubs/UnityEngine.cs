@@ -310,7 +310,7 @@ namespace UnityEngine
 			}
 			foreach (string method in new[] { "Update", "OnGUI" })
 			{
-				foreach (MonoBehaviour b in live)
+				foreach (MonoBehaviour b in live.Where(b => b.enabled))
 				{
 					b.Call(method);
 				}

@@ -84,8 +84,10 @@ public class GameTests
 	[Fact]
 	public void MenuEscapeAsksToQuit()
 	{
+		PlayerPrefs.SetString("MusicOn", "False");
 		Load(0);
 		Engine.Frame(escape: true);
+		Assert.True(GameObject.Find("Menu").GetComponent<AudioSource>().mute);
 		Assert.Contains("draw EscapeBGText", GUI.drawn);
 		Assert.DoesNotContain("[1] New Game", GUI.drawn);
 		Assert.Equal(0, Time.timeScale);
@@ -178,6 +180,7 @@ public class GameTests
 		Assert.True(tank.rigidbody.useGravity);
 		Run(0.35f);
 		Assert.True(Live("Tank"));
+		Assert.Equal(1, Engine.scene.Count(g => g.name == "Explosion(Clone)"));
 		Run(0.1f);
 		Assert.False(Live("Tank"));
 		Assert.False(Live("point1"));
