@@ -12,14 +12,14 @@ public class TankAi : MonoBehaviour {
 	public GameObject explosion;
 	public int bullets;
 	
-	public int enemy_kiiled;
+	public int enemy_killed;
 
 	// Use this for initialization
 	void Start () {
 		
 		// The RAIN rig is looked up on the root object, not on this object.
 		agent = transform.root.GetComponent<AIRig>();
-		enemy_kiiled = GameObject.Find("GameMaster").GetComponent<GameMaster>().killed;
+		enemy_killed = GameObject.Find("GameMaster").GetComponent<GameMaster>().killed;
 		bullets = 0;
 	}
 	
