@@ -293,9 +293,9 @@ public class MainManu : MonoBehaviour {
 				
 				// Each counter lets its interstitial show at most once per scene load. All four
 				// are zeroed in Awake.
-				if (musicads == 0)
+				if (soundads == 0)
 				{
-				musicads =1;
+				soundads =1;
 				interstitial.GetComponent<AdmobVNTIS_Interstitial>().showInterstitial();
 				}
 				
@@ -313,9 +313,9 @@ public class MainManu : MonoBehaviour {
 				
 				
 				
-				if (musicoffads == 0)
+				if (soundoffads == 0)
 				{
-				musicoffads =1;
+				soundoffads =1;
 				interstitial.GetComponent<AdmobVNTIS_Interstitial>().showInterstitial();
 				}
 			}
@@ -337,9 +337,9 @@ public class MainManu : MonoBehaviour {
 				}
 				
 				
-				if (soundads == 0)
+				if (musicads == 0)
 				{
-				soundads =1;
+				musicads =1;
 				interstitial.GetComponent<AdmobVNTIS_Interstitial>().showInterstitial();
 				}
 			}
@@ -354,9 +354,9 @@ public class MainManu : MonoBehaviour {
 					PlayerPrefs.Save();
 				}
 				
-				if (soundoffads == 0)
+				if (musicoffads == 0)
 				{
-				soundoffads =1;
+				musicoffads =1;
 				interstitial.GetComponent<AdmobVNTIS_Interstitial>().showInterstitial();
 				}
 			}
@@ -371,9 +371,9 @@ public class MainManu : MonoBehaviour {
 				Application.OpenURL("");
 				
 				
-				if (soundoffads == 0)
+				if (musicoffads == 0)
 				{
-				soundoffads =1;
+				musicoffads =1;
 				interstitial.GetComponent<AdmobVNTIS_Interstitial>().showInterstitial();
 				}
                 
